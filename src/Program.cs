@@ -1,4 +1,3 @@
-using LightBrowser.Properties;
 using System;
 using System.Windows.Forms;
 

@@ -1,13 +1,7 @@
 using System;
 using System.Windows.Forms;
-using System.CodeDom.Compiler;
-using System.Runtime.CompilerServices;
 using System.ComponentModel;
 using System.Drawing;
-using LightBrowser.Properties;
-using System.Resources;
-using LightBrowser;
-using System.ComponentModel.Design;
 using AxSHDocVw;
 using System.Web;
 
