@@ -174,8 +174,7 @@ namespace LightBrowser
 
 		private void newWindowToolStripMenuItem_Click(object sender, EventArgs e)
 		{
-			frmLightBrowser frmLightBrowser = new frmLightBrowser();
-			frmLightBrowser.Show();
+			new frmLightBrowser().Show();
 		}
 
 		private void sökToolStripButton_Click(object sender, EventArgs e)
@@ -202,11 +201,11 @@ namespace LightBrowser
 
 		private void axWebBrowser1_NewWindow3(object sender, DWebBrowserEvents2_NewWindow3Event e)
 		{
-			frmLightBrowser frmLightBrowser = new frmLightBrowser();
-			frmLightBrowser.Show();
+			frmLightBrowser newWindow = new frmLightBrowser();
+			newWindow.Show();
 			// Handing the new window's control back through ppDisp makes the page's pop-up load
 			// inside it, keeping the opener relationship.
-			e.ppDisp = frmLightBrowser.axWebBrowser1.GetOcx();
+			e.ppDisp = newWindow.axWebBrowser1.GetOcx();
 		}
 
 		private void bakåtToolStripButton_Click(object sender, EventArgs e)
